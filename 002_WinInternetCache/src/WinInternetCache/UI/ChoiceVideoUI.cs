@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using ResourcesLibrary;
+using ImageList = System.Windows.Forms.ImageList;
 
 using WinInternetCache.Video;
 using System.Threading;

@@ -11,7 +11,7 @@ namespace WinInternetCache.Video
 {
     class FlvVideo
     {
-        internal const string TOOLSDIR = @"tools\";
+        internal const string TOOLSDIR = "tools";
         internal static readonly string TOOLSDIRPATH = "";
         internal static readonly string TEMPPATH = "";
         /// <summary>
@@ -21,12 +21,12 @@ namespace WinInternetCache.Video
         static FlvVideo()
         {
            
-            TOOLSDIRPATH = Environment.CurrentDirectory + @"\" + TOOLSDIR;
+            TOOLSDIRPATH = Path.Combine(Environment.CurrentDirectory, TOOLSDIR) + Path.DirectorySeparatorChar;
             TEMPPATH = System.IO.Path.GetTempPath();
             try
             {
                 Directory.CreateDirectory(TEMPPATH + @"youmovetmp");
-                TEMPPATH += @"youmovetmp\";
+                TEMPPATH += @"youmovetmp" + Path.DirectorySeparatorChar;
             }
             catch { }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 
 namespace WinInternetCache.Video
 {
@@ -23,7 +24,7 @@ namespace WinInternetCache.Video
                 // Clears the previous file's values so a failed parse cannot reuse them.
                 duration = videosize = framerate = "";
                 Process p = new Process();
-                p.StartInfo.FileName = "tools\\ffmpeg.exe";
+                p.StartInfo.FileName = Path.Combine(FlvVideo.TOOLSDIR, "ffmpeg.exe");
                 p.StartInfo.Arguments = "-i \"" + videoPath + "\"";
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.UseShellExecute = false;
@@ -108,15 +109,12 @@ namespace WinInternetCache.Video
             int fpsStart, fpsEnd;
             string fps;
 
-            fpsStart = index + 10;
-            // Frame rate is the text between the third comma and "fps", minus two trailing
-            // characters, then trimmed.
-            fpsStart = line.IndexOf(",", fpsStart);
-            fpsStart = line.IndexOf(",", fpsStart + 1);
-            fpsStart = line.IndexOf(",", fpsStart + 1);
-            fpsEnd = line.IndexOf("fps", fpsStart + 1) - 2;
+            // Frame rate is the number right before "fps", after the comma that precedes it:
+            // "320x240, 200 kb/s, 25 fps" gives 25, "320x240, 25.00 fps(r)" gives 25.00.
+            fpsEnd = line.IndexOf("fps", index);
+            fpsStart = line.LastIndexOf(",", fpsEnd);
 
-            fps = line.Substring(fpsStart + 1, fpsEnd - fpsStart);
+            fps = line.Substring(fpsStart + 1, fpsEnd - fpsStart - 1);
 
             return fps.Trim();
         }

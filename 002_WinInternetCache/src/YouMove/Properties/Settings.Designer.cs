@@ -12,5 +12,14 @@ namespace YouMove.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string InternetCacheFolder {
+            get {
+                return ((string)(this["InternetCacheFolder"]));
+            }
+        }
     }
 }

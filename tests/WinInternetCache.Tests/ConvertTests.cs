@@ -108,9 +108,9 @@ namespace WinInternetCache.Tests
         [Fact]
         public void TheTrialStopsAfterTwentySeconds()
         {
-            using (YouMoveForm form = OpenConvert(40, 0))
+            using (YouMoveForm form = OpenConvert(40, 4))
             {
-                string output = Path.Combine(TestMedia.NewFolder(), "video.3gp");
+                string output = Path.Combine(TestMedia.NewFolder(), "video.mp4");
 
                 Assert.Equal(1, WaitForEnd(StartConvert(form.convertVideoUI, output)));
 

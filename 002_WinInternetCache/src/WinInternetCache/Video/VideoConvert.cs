@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -58,9 +59,10 @@ namespace WinInternetCache.Video
                 }
                 encProcess.WaitForExit();
             }
-            catch (System.InvalidOperationException)
+            catch (Exception e) when (e is InvalidOperationException || e.InnerException is InvalidOperationException)
             {
-                // ConvertProgress closed encProcess when it killed it, and its stream with it.
+                // ConvertProgress closes encProcess when it kills it at the trial cap: its stream,
+                // or the Kill of a line still on its way, then finds no process.
             }
         }
 

@@ -15,7 +15,7 @@ namespace WinInternetCache.Tests
         /// Lists one video of the given length on the Choice page, picks it, goes on to Convert and
         /// chooses the device.
         /// </summary>
-        private static YouMoveForm OpenConvert(int seconds, int device)
+        private static YouMoveForm OpenConvert(double seconds, int device)
         {
             string cache = TestMedia.NewFolder();
             TestMedia.MakeFlv(Path.Combine(cache, "clip.flv"), seconds, "320x240");
@@ -82,6 +82,20 @@ namespace WinInternetCache.Tests
                 Assert.Contains(shown, text => text != "0 %" && text != "100 %");
                 Assert.Equal("100 %", percent.Text);
                 Assert.True(TestMedia.Field<Button>(form.convertVideoUI, "btConvert").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ConvertOfAVideoUnderOneSecondEnds()
+        {
+            using (YouMoveForm form = OpenConvert(0.5, 0))
+            {
+                string output = Path.Combine(TestMedia.NewFolder(), "video.3gp");
+
+                Assert.Equal(1, WaitForEnd(StartConvert(form.convertVideoUI, output)));
+
+                Assert.Equal("h263,176,144", TestMedia.VideoStream(output));
+                Assert.Equal("100 %", TestMedia.Field<Label>(form.convertVideoUI, "label1").Text);
             }
         }
 

@@ -26,6 +26,12 @@ namespace WinInternetCache.Tests
                 Assert.False(TestMedia.Field<Label>(navigator, "labelStepHelp").Visible);
                 Assert.True(navigator.btBack.Enabled);
 
+                // The browser reports a load past its maximum, then -1 once it has ended.
+                TestMedia.Call(form.browserUI, "webBrowser1_ProgressChanged", null, new WebBrowserProgressChangedEventArgs(150, 100));
+                Assert.Equal(100, form.toolStripProgressBar1.Value);
+                TestMedia.Call(form.browserUI, "webBrowser1_ProgressChanged", null, new WebBrowserProgressChangedEventArgs(-1, 100));
+                Assert.Equal(0, form.toolStripProgressBar1.Value);
+
                 navigator.btBack.PerformClick();
                 Assert.Equal(Step.Help, navigator.CurrentStep);
                 Assert.True(form.Controls.Contains(form.helpUI));

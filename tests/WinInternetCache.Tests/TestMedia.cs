@@ -40,9 +40,9 @@ namespace WinInternetCache.Tests
             }
         }
 
-        internal static string MakeFlv(string path, int seconds, string size)
+        internal static string MakeFlv(string path, double seconds, string size)
         {
-            Run("ffmpeg", string.Format("-v error -nostdin -f lavfi -i testsrc=d={0}:s={1}:r=25 -f lavfi -i sine=d={0} " +
+            Run("ffmpeg", string.Format(System.Globalization.CultureInfo.InvariantCulture, "-v error -nostdin -f lavfi -i testsrc=d={0}:s={1}:r=25 -f lavfi -i sine=d={0} " +
                 "-c:v flv -c:a libmp3lame -ar 22050 -f flv -y \"{2}\"", seconds, size, path));
             return path;
         }

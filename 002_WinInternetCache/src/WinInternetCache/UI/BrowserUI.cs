@@ -300,9 +300,10 @@ namespace WinInternetCache.UI
         }
         private void webBrowser1_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
-            // Maximum is set before Value so that Value is checked against the new range.
+            // Maximum is set before Value so that Value is checked against the new range. The
+            // browser reports -1 once a load has ended, and may pass MaximumProgress.
             form.toolStripProgressBar1.Maximum = (Int32)e.MaximumProgress;
-            form.toolStripProgressBar1.Value = (Int32)e.CurrentProgress;
+            form.toolStripProgressBar1.Value = (Int32)Math.Max(0, Math.Min(e.CurrentProgress, e.MaximumProgress));
         }
         private void webBrowser1_StatusTextChanged(object sender, EventArgs e)
         {
@@ -387,9 +388,8 @@ namespace WinInternetCache.UI
                 }
                 else
                 {
-                    // Empty input goes to the start page address with "evvotec" appended and no
-                    // "?ID=" query.
-                    webBrowserEx.Navigate(HOMEPAGE + "evvotec");
+                    // Empty input goes to the start page.
+                    webBrowserEx.Navigate(HOMEPAGE + "?ID=evvotec");
                 }
             }
         }

@@ -45,6 +45,10 @@ namespace WinInternetCache.UI
         private YouMoveForm form;
         private bool isWorking;
         /// <summary>
+        /// Counts the Stops, so that a worker whose run was stopped never ends a later run.
+        /// </summary>
+        private volatile int stopCount;
+        /// <summary>
         /// Caps the progress bar length in seconds. For a 60 s video at 25 fps, Maximum = 15 * 25 =
         /// 375.
         /// </summary>
@@ -381,8 +385,10 @@ namespace WinInternetCache.UI
             cmodel[0].pictureBox.Visible = true;
             timer1.Start();
             // Changing the selection fires listBox1_SelectedIndexChanged, which sets the profile
-            // and the progress bar maximum.
+            // and the progress bar maximum. With the first entry already selected nothing fires,
+            // so the bar is sized here for this video as well.
             listBox1.SelectedIndex = 0; 
+            InitializeProgressBar(VideoSettings.fps);
 
 			labelVideoFileName.Text = item.SubItems[0].Text;
 			labelVideoDimension.Text = item.SubItems[2].Text;
@@ -508,6 +514,7 @@ namespace WinInternetCache.UI
 				// Clearing isWorking makes ConvertVideoStart skip the signature and the end
 				// callback once Generate returns.
 				videoConvert.Abort();
+				stopCount++;
 				isWorking = false;
 				ResetConvertProgress(true);
 			}
@@ -517,9 +524,10 @@ namespace WinInternetCache.UI
         {
             // Allows 20 seconds of frames. At 25 fps this is 500.
             frameLimits = (int)(20 * VideoSettings.fps);
+            int stops = stopCount;
             videoConvert.Generate(videoInfoItem.videoFilePath, outFileNamePath);
-            // This is false when Stop was pressed during Generate.
-            if (isWorking)
+            // This is false when Stop was pressed during Generate, even if a new run has begun.
+            if (isWorking && stops == stopCount)
             {
                 IPodSignature();
                 this.Invoke(delegateEndConvert);
@@ -559,7 +567,8 @@ namespace WinInternetCache.UI
 					{
 						progressBar1.Value = position;
 					}
-					int percent = position * 100 / progressBar1.Maximum; 
+					// A video under one second has no frames on the bar: any progress is all of it.
+					int percent = progressBar1.Maximum > 0 ? position * 100 / progressBar1.Maximum : 100;
 					label1.Text = percent.ToString() + " %";
                     // Killing the encoder once past frameLimits ends Generate, which then
                     // completes normally.

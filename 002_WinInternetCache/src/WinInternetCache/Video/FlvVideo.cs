@@ -132,6 +132,7 @@ namespace WinInternetCache.Video
                                     Image image = new Bitmap(imageFrameLists[0].ImageSize.Width, imageFrameLists[0].ImageSize.Height);
                                     Graphics g = Graphics.FromImage(image);
                                     g.Clear(Color.Black);
+                                    g.Dispose();
                                     for (int t = 0; t < imageFrameLists.Length; t++)
                                     {
                                         videoInfoItem.images[t] = image;

@@ -38,6 +38,7 @@ namespace WinInternetCache.Video
                     position, videoPath, imagesTempFile));
                 p.StandardError.ReadToEnd();
                 p.WaitForExit();
+                p.Close();
                 try
                 {
                     using (Image frame = Image.FromFile(imagesTempFile))

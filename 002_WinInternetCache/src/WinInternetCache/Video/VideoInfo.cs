@@ -35,6 +35,7 @@ namespace WinInternetCache.Video
                 // must be reset before the run and read only after WaitForExit.
                 p.BeginErrorReadLine();
                 p.WaitForExit();
+                p.Close();
 
                 // Parse uses the current culture and the time format ffmpeg prints; any failure
                 // here or below is swallowed and null is returned.

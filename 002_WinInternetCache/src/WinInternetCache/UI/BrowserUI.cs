@@ -388,8 +388,8 @@ namespace WinInternetCache.UI
                 }
                 else
                 {
-                    // Empty input goes to the start page.
-                    webBrowserEx.Navigate(HOMEPAGE + "?ID=evvotec");
+                    // Empty input goes to the start page, as Home does.
+                    GoHomePage();
                 }
             }
         }
